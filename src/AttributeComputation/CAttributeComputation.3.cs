@@ -4,7 +4,6 @@
 
 
 using Types;
-using DeviceDriver.DDExceptions;
 using DeviceDriver.Types;
 
 namespace DeviceDriver.AttributeComputation

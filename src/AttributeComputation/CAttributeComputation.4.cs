@@ -2,12 +2,7 @@ using DeviceDriver;
 using Types;
 using DeviceDriver.DeviceInteraction;
 using DeviceDriver.AttributeComputation;
-using DeviceDriver.Utilities;
-using DeviceDriver.Communication;
 using DeviceDriver.Types;
-using DeviceDriver.Tables;
-using DeviceDriver.VirtualMemory;
-using DeviceDriver.CommunicationLink;
 
 
 namespace DeviceDriver.AttributeComputation

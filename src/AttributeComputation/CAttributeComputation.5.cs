@@ -1,5 +1,4 @@
 using System;
-using Global;
 using System.Diagnostics;
 using System.Reflection;
 
@@ -7,14 +6,10 @@ using log4net;
 using log4net.Config;
 using log4net.Appender;
 
-using Landezo.InitialAnnotation;
 
 using DeviceDriver;
-using DeviceDriver.Configuration;
 using DeviceDriver.DeviceInteraction;
-using DeviceDriver.FileInteraction;
 using DeviceDriver.AttributeComputation;
-using DeviceDriver.UtilityClasses;
 using DeviceDriver.Types;
 
 using Types;
@@ -23,11 +18,6 @@ namespace DeviceDriver.AttributeComputation
 {
 public partial class CAttributeComputation : IAttributeComputationDirect_ForDDMethods
 {
-	/// <summary>
-	/// One logger is shared by all refresh relations of this class. The debug line in each method
-	/// names the relation whose dependents are being discarded.
-	/// </summary>
-	private static readonly log4net.ILog log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 	/// <summary>
 	/// Refresh relation for the distance unit. When the device value differs from the copy stored
 	/// in this attribute, every parameter listed below is discarded so it is read again under the

@@ -1,4 +1,5 @@
 using Types;
+using DeviceDriver.DeviceInteraction;
 
 namespace DeviceDriver.AttributeComputation
 {
@@ -18,7 +19,7 @@ namespace DeviceDriver.AttributeComputation
         {
 //COMPUTATION:BEGIN:RIGHT_SIDE_CLASS_CIL
             if (idx ==  eOnOfflineIdx.onOffIdxOnline && 
-                me.m_DeviceInteraction.RefreshMode != DeviceInteraction.CProducerConsumer.eRefreshMode.onlyValues)
+                me.m_DeviceInteraction.RefreshMode != E_REFRESH_TYPE.Device)
             {
                 // This is the device-side value of the reset parameter for the same online index.
                 // It is compared with the value this attribute stored on its last change. The
@@ -128,7 +129,7 @@ namespace DeviceDriver.AttributeComputation
         {
 //COMPUTATION:BEGIN:RIGHT_SIDE_CLASS_CIL
             if (idx ==  eOnOfflineIdx.onOffIdxOnline && 
-                me.m_DeviceInteraction.RefreshMode != DeviceInteraction.CProducerConsumer.eRefreshMode.onlyValues)
+                me.m_DeviceInteraction.RefreshMode != E_REFRESH_TYPE.Device)
             {
                 // This is the device-side value of the operation code parameter, compared with the
                 // value stored in this attribute on its last change.
@@ -232,7 +233,7 @@ namespace DeviceDriver.AttributeComputation
         {
 //COMPUTATION:BEGIN:RIGHT_SIDE_CLASS_CIL
             if (idx ==  eOnOfflineIdx.onOffIdxOnline && 
-                me.m_DeviceInteraction.RefreshMode != DeviceInteraction.CProducerConsumer.eRefreshMode.onlyValues)
+                me.m_DeviceInteraction.RefreshMode != E_REFRESH_TYPE.Device)
             {
                 // This is the device-side value of the display format parameter. Its type is an
                 // enum value, so the comparison below is on the raw enum member.
@@ -277,7 +278,7 @@ namespace DeviceDriver.AttributeComputation
         {
 //COMPUTATION:BEGIN:RIGHT_SIDE_CLASS_CIL
             if (idx ==  eOnOfflineIdx.onOffIdxOnline && 
-                me.m_DeviceInteraction.RefreshMode != DeviceInteraction.CProducerConsumer.eRefreshMode.onlyValues)
+                me.m_DeviceInteraction.RefreshMode != E_REFRESH_TYPE.Device)
             {
                 // This is the device-side value of the number-of-decimals parameter, compared
                 // against the value stored in this attribute.

@@ -3,7 +3,6 @@ using DeviceDriver;
 using DeviceDriver.Types;
 using DeviceDriver.AttributeIdTable;
 using DeviceDriver.DeviceInteraction;
-using DeviceDriver.MethodInteraction;
 using Types;
 
 namespace DeviceDriver.AttributeComputation
@@ -68,9 +67,9 @@ namespace DeviceDriver.AttributeComputation
                 }
                 else
                 {
-                    // When the refresh mode is already DestroyDeviceCache, the cached values are
+                    // In the Device refresh mode the cached values are
                     // not destroyed here.
-                    if (me.m_DeviceInteraction.RefreshMode != EActiveDevice.DestroyDeviceCache)
+                    if (me.m_DeviceInteraction.RefreshMode != E_REFRESH_TYPE.Device)
                     {
                         // Destroying the cached values forces them to be read again, so no value
                         // in the old unit is shown under the new unit.
@@ -219,9 +218,9 @@ namespace DeviceDriver.AttributeComputation
                 }
                 else
                 {
-                    // When the refresh mode is already DestroyDeviceCache, the cached values are
+                    // In the Device refresh mode the cached values are
                     // not destroyed here.
-                    if (me.m_DeviceInteraction.RefreshMode != EActiveDevice.DestroyDeviceCache)
+                    if (me.m_DeviceInteraction.RefreshMode != E_REFRESH_TYPE.Device)
                     {
                         me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_0_PARAM8_OUT2_VALUE, idx);
                         me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_0_PARAM11_OUT_SCALE1_EU_100, idx);
@@ -342,9 +341,9 @@ namespace DeviceDriver.AttributeComputation
                 }
                 else
                 {
-                    // When the refresh mode is already DestroyDeviceCache, the cached values are
+                    // In the Device refresh mode the cached values are
                     // not destroyed here.
-                    if (me.m_DeviceInteraction.RefreshMode != EActiveDevice.DestroyDeviceCache)
+                    if (me.m_DeviceInteraction.RefreshMode != E_REFRESH_TYPE.Device)
                     {
                         me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_1_PARAM9_SIMULATE4_TRANSDUCER_VALUE, idx);
                         me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_1_PARAM9_SIMULATE2_SIMULATE_VALUE, idx);

@@ -1,13 +1,12 @@
 using System;
 using Types;
 using DeviceDriver.Types;
+using DeviceDriver.DeviceInteraction;
 
 namespace DeviceDriver.AttributeComputation
 {
     public partial class CAttributeComputation : IAttributeComputationDirect_ForDDMethods
     {
-		internal static readonly tAttribute_const[] Attribute_const;
-
 		#region StartCompute __TLO_BLOCK_ATTR_17d  - analog_input_block_1,UNIT2 <- unit_ai_out.CIL_UNIT_RELATION_ATTR
 
 		/// <summary>
@@ -96,9 +95,9 @@ namespace DeviceDriver.AttributeComputation
 					}
 					else
 					{
-						// Online path: when RefreshMode is 1 the cached values are kept. Any other
+						// Online path: in the Device refresh mode the cached values are kept. Any other
 						// mode discards them so they are read again in the new unit.
-						if (me.m_DeviceInteraction.RefreshMode != 1)		// not refresh alerts
+						if (me.m_DeviceInteraction.RefreshMode != E_REFRESH_TYPE.Device)		// not refresh alerts
 						{
 							me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_1_PARAM8_OUT2_VALUE, idx);
 							me.m_DeviceInteraction.Destroy(eParamIdx.idxParam___analog_input_block_1_PARAM11_OUT_SCALE1_EU_100, idx);
@@ -215,7 +214,7 @@ namespace DeviceDriver.AttributeComputation
 					}
 					else
 					{
-						if (me.m_DeviceInteraction.RefreshMode != 1)		// not refresh alerts
+						if (me.m_DeviceInteraction.RefreshMode != E_REFRESH_TYPE.Device)		// not refresh alerts
 						{
 							me.m_DeviceInteraction.Destroy(eParamIdx.idxParam_eh_guidedradarlevel_cal_basic_0_PARAM15_PRIMARY_VALUE_RANGE1_EU_100, idx);
 							me.m_DeviceInteraction.Destroy(eParamIdx.idxParam_eh_guidedradarlevel_cal_basic_0_PARAM15_PRIMARY_VALUE_RANGE2_EU_0, idx);
@@ -300,7 +299,7 @@ namespace DeviceDriver.AttributeComputation
 					}
 					else
 					{
-						if (me.m_DeviceInteraction.RefreshMode != 1)		// not refresh alerts
+						if (me.m_DeviceInteraction.RefreshMode != E_REFRESH_TYPE.Device)		// not refresh alerts
 						{
 							me.m_DeviceInteraction.Destroy(eParamIdx.idxParam_eh_guidedradarlevel_cal_basic_0_PARAM16_SECONDARY_VALUE2_VALUE, idx);
 						}
@@ -395,7 +394,7 @@ namespace DeviceDriver.AttributeComputation
 					}
 					else
 					{
-						if (me.m_DeviceInteraction.RefreshMode != 1)		// not refresh alerts
+						if (me.m_DeviceInteraction.RefreshMode != E_REFRESH_TYPE.Device)		// not refresh alerts
 						{
 							me.m_DeviceInteraction.Destroy(eParamIdx.idxParam_eh_guidedradarlevel_cal_basic_0_PARAM53_PARMAXVOLUME, idx);
 							me.m_DeviceInteraction.Destroy(eParamIdx.idxParam_eh_guidedradarlevel_cal_basic_0_PARAM18_PARMEASUREDVALUE, idx);

@@ -1011,20 +1011,7 @@ namespace DeviceDriver.DDMethods
 		static private Int32 select_from_menu(CDDMethodContext context, string prompt, UInt32[] ids, UInt32[] indices, Int32 id_count, string options, ref Int32 selection)
 		{
 			// collect references
-			object[] args = new object[0];
-			if (id_count > 0)
-			{
-				args = new object[id_count];
-				for (int i = 0; i < id_count; i++)
-				{
-					int index;
-					// A null indices array means member 0 for every id. ids, and indices when
-					// given, need at least id_count entries.
-					eParamIdx paramID = mapItemXMember2Param(ids[i], (uint)((indices != null) ? indices[i] : 0), out index);
-					IParamValue refval = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue(paramID, context.m_OnOffl);
-					args[i] = ((IAttrValueSingleValueBase)refval).GetValueString();
-				}
-			}
+			object[] args = __ddc__GetValueStrings(context, ids, indices, id_count);
 			context.m_GUI.MethodStatus(CMethodGUIBase.eMethodStatus.waitingUserInput);
 			context.m_GUI.Icon(CMethodGUIBase.eIconStatus.Question);
 			// The placeholders {0}, {1}… in the prompt are filled with the referenced values in

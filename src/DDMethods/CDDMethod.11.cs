@@ -5,8 +5,6 @@ using DeviceDriver;
 using DeviceDriver.Types;
 using DeviceDriver.AttributeComputation;
 using DeviceDriver.AttributeIdTable;
-using SDKFFPROTOCOLLib;
-using SDKTYPELIBLib;
 using Types;
 
 namespace DeviceDriver.DDMethods
@@ -462,21 +460,20 @@ namespace DeviceDriver.DDMethods
 		{
 			public readonly global::Types.tObserverCallBack ObserverCallback;
 			private readonly Queue	_receivedCallbacks;
-			private readonly System.Threading.AutoResetEvent _ReceivedEvent;
+			private readonly System.Threading.Semaphore _ReceivedEvent;
 
 			public ObserverCallbackReceiver()
 			{
 				this.ObserverCallback = new global::Types.tObserverCallBack (myCallBackMethod);
-				this._ReceivedEvent = new System.Threading.AutoResetEvent(false);
+				this._ReceivedEvent = new System.Threading.Semaphore(0, int.MaxValue);
 				this._receivedCallbacks = new Queue();
 			}
 
 			// seize until data arrives from device
 			public void WaitGetReceivedData( out global::Types.IAttributeValueBase value, out global::Types.tAttributeFlags attrflags, out global::Types.tParamFlags paramflags, out int Attr, out global::Types.eOnOfflineIdx Status)
 			{
-				// The auto-reset event does not count signals: two callbacks before one wait
-				// release it once, so one group stays queued until a later callback sets the event
-				// again.
+				// The semaphore counts the callbacks, so each wait takes exactly one queued group,
+				// also when several callbacks arrive before a wait.
 				_ReceivedEvent.WaitOne();
 				lock(_receivedCallbacks.SyncRoot)
 				{
@@ -527,7 +524,7 @@ namespace DeviceDriver.DDMethods
 					this._receivedCallbacks.Enqueue(Attr);
 					this._receivedCallbacks.Enqueue(Status);
 				}
-				_ReceivedEvent.Set();
+				_ReceivedEvent.Release();
 			}
 			
 		}

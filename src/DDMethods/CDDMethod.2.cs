@@ -1,23 +1,9 @@
 using System;
-using Utilities;
 using System.Threading;
-using DeviceDriver.DDStrings;
-using DeviceDriver.Alerts;
 using Types;
-using DeviceDriver.Communication;
-using Resources;
 using DeviceDriver.AttributeComputation;
-using DeviceDriver.Exceptions;
-using DeviceDriver.Router;
-using DeviceDriver.MethodInteraction;
-using DeviceDriver.DDParser;
-using DebuggerAccess;
 using DeviceDriver;
 using DeviceDriver.Types;
-using CommModel;
-using CDDCBLib;
-using DeviceDriver.AMS;
-using DeviceDriver.Manufacturing;
 
 namespace DeviceDriver.DDMethods
 {

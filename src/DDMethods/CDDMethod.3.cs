@@ -1,17 +1,9 @@
 using System;
 
-using SDKFFPROTOCOLLib;
 using System.Threading;
-using DeviceDriver.PrimitiveVariables.DeviceObjectInterface;
 using DeviceDriver.AttributeComputation;
-using DeviceDriver.PrimitiveVariables;
-using DeviceDriver.Utils;
 using DeviceDriver.Types;
-using DeviceDriver.Debugger;
 
-using DD_Utility;
-using DeviceDriver.ProtocolCommunication;
-using DeviceDriver.Application;
 using Types;
 
 

@@ -1,11 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using DebuggerLayer;
-using CWBaseDefinitions;
-using DeviceDriverAccess;
 using DeviceDriver.Types;
-using SDKTYPELIBLib;
-using SDKFFPROTOCOLLib;
 using DeviceDriver;
 using DeviceDriver.AttributeComputation;
 using DeviceDriver.DDMethods;

@@ -4,11 +4,8 @@ using System.Net.Sockets;
 
 using DeviceDriver.AttributeComputation;
 using DeviceDriver.Types;
-using DeviceDriver.RuleEngine;
 
-using Errors = Common.Errors;
 using DeviceDriver.AttributeIdTable;
-using Common;
 
 namespace DeviceDriver.DDMethods
 {

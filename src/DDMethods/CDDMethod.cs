@@ -3,7 +3,6 @@
 using Types;
 using DeviceDriver.AttributeComputation;
 using DeviceDriver.Types;
-using DeviceDriver.DeviceDriver;
 
 using System;
 

@@ -1,20 +1,8 @@
 using System;
 using System.Threading;
 using DeviceDriver;
-using DeviceDriver.DDLibrary;
-using DeviceDriver.UIInterface;
-using DeviceDriver.VariableIdentifier;
-using DeviceDriver.ExpressionResult;
-using DeviceDriver.BlockData;
-using DeviceDriver.VariableInfoService;
-using DeviceDriver.ComWrapper;
 using DeviceDriver.AttributeComputation;
-using DeviceDriver.AttributeValueTransport;
-using FF;
 using Types;
-using DeviceDriver.Tools;
-using ClientServices;
-using AU;
 
 
 namespace DeviceDriver.DDMethods

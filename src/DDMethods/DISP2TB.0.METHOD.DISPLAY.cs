@@ -6,14 +6,7 @@ namespace DeviceDriver.DDMethods
 	using DeviceDriver.AttributeComputation;
 	using DeviceDriver.Types;
 	using global::Types;
-	using DeviceDriver.ErrorConstants;
-	using DeviceDriver.HartDD;
-	using DeviceDriver.DDItems;
-	using DeviceDriver.Errors;
-	using CommBase;
-	using Globals;
 	
-	using CommFunc;
 	#endregion
 
 	public partial class CDDMethod
