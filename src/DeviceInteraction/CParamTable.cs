@@ -1,6 +1,8 @@
 namespace DeviceDriver.DeviceInteraction
 {
 	using System;
+	using System.Collections.Generic;
+	using System.Linq;
 	using DeviceDriver.Types;
 
 	/// <summary>
@@ -60,7 +62,7 @@ namespace DeviceDriver.DeviceInteraction
 		internal const uint ACTUAL = 0x80000001;
 
 		/// <summary>
-		/// One row per eParamIdx after noParamIdx, in the order of eParamIdx.
+		/// One row per eParamIdx after noParamIdx.
 		/// </summary>
 		private static readonly tParam_const[] m_Params = new tParam_const[]
 		{
@@ -77,6 +79,7 @@ namespace DeviceDriver.DeviceInteraction
 			new tParam_const(eParamIdx.idxParam_DISP2TB_0_PARAM5_MODE_BLK1_TARGET, 141, TARGET, typeof(CAttrValueBitEnum1), 8, false),
 			new tParam_const(eParamIdx.idxParam_DISP2TB_0_PARAM5_MODE_BLK2_ACTUAL, 141, ACTUAL, typeof(CAttrValueBitEnum1), 8, false),
 			new tParam_const(eParamIdx.idxParam___resource_block_2_0_LOCAL1_SIMULATION, 174, 0, typeof(CAttrValueEnum1), 0, true),
+			new tParam_const(eParamIdx.idxParam___resource_block_2_0_PARAM4_ALERT_KEY, 178, 0, typeof(CAttrValueUnsignedInteger1), 0, false),
 			new tParam_const(eParamIdx.idxParam___resource_block_2_0_PARAM6_BLOCK_ERR, 183, 0, typeof(CAttrValueUnsignedInteger2), 0, false),
 			new tParam_const(eParamIdx.idxParam___resource_block_2_0_PARAM10_MANUFAC_ID, 201, 0, typeof(CAttrValueUnsignedInteger4), 0, false),
 			new tParam_const(eParamIdx.idxParam___resource_block_2_0_PARAM11_DEV_TYPE, 202, 0, typeof(CAttrValueUnsignedInteger2), 0, false),
@@ -234,9 +237,11 @@ namespace DeviceDriver.DeviceInteraction
 			new tParam_const(eParamIdx.idxParam___DDC_addons_0_LOCAL39___DDC__GetODMessage, 676, 0, typeof(CParamValueString), "", true),
 		};
 
+		private static readonly Dictionary<eParamIdx, tParam_const> m_ParamsByIdx = m_Params.ToDictionary(row => row.Param);
+
 		internal static tParam_const GetParam(eParamIdx param)
 		{
-			return m_Params[(int)param - 1];
+			return m_ParamsByIdx[param];
 		}
 	}
 }

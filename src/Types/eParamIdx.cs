@@ -25,6 +25,7 @@ namespace DeviceDriver.Types
 		idxParam_DISP2TB_0_PARAM5_MODE_BLK1_TARGET,
 		idxParam_DISP2TB_0_PARAM5_MODE_BLK2_ACTUAL,
 		idxParam___resource_block_2_0_LOCAL1_SIMULATION,
+		idxParam___resource_block_2_0_PARAM4_ALERT_KEY,
 		idxParam___resource_block_2_0_PARAM6_BLOCK_ERR,
 		idxParam___resource_block_2_0_PARAM10_MANUFAC_ID,
 		idxParam___resource_block_2_0_PARAM11_DEV_TYPE,

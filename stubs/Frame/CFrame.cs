@@ -69,12 +69,18 @@ namespace Frame
 			return param;
 		}
 
+		/// <summary>
+		/// Shows the value the device holds now: the cached value is dropped and read again.
+		/// </summary>
 		private static void Get(string name)
 		{
 			eParamIdx param = FindParam(name);
+			m_Driver.DeviceInteraction.Destroy(param, Dataset);
 			IParamValue value = m_Driver.DeviceInteraction.DevParameterGetValue(param, Dataset);
-			uint responseCode = m_Driver.DeviceInteraction.DevParameterGetResponsecode(param);
-			Console.WriteLine(Text(value) + ((responseCode != 0) ? " (response code " + responseCode + ")" : ""));
+			if ((m_Driver.DeviceInteraction.DevParameterGetFlags(param) & tParamFlags.fConnAborted) != 0)
+				Console.WriteLine("communication failure: response code " + m_Driver.DeviceInteraction.DevParameterGetResponsecode(param));
+			else
+				Console.WriteLine(Text(value));
 		}
 
 		private static void Set(string name, string value)

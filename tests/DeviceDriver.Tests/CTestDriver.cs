@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using DeviceDriver.AttributeComputation;
 using DeviceDriver.AttributeIdTable;
 using DeviceDriver.DDMethods;
@@ -73,6 +74,31 @@ namespace DeviceDriver.Tests
 		internal void Set(string ddName, object value, eOnOfflineIdx idx = eOnOfflineIdx.Online)
 		{
 			DI.SetValue(Param(ddName), idx, value, null);
+		}
+
+		/// <summary>
+		/// Runs action and waits until the driver has read the parameter ddName from the device
+		/// again, after action discarded it.
+		/// </summary>
+		internal void AwaitReread(string ddName, Action action)
+		{
+			ManualResetEventSlim read = new ManualResetEventSlim();
+			eAttributeIdx valueAttr = CAttributeIdx.ParamIdx2ValueAttrIdx(Param(ddName));
+			tObserverCallBack reread = (value, attrFlags, paramFlags, attr, idx) =>
+			{
+				if ((paramFlags & (tParamFlags.fValueValid | tParamFlags.fConnAborted)) != 0)
+					read.Set();
+			};
+			AC.StartObserve(valueAttr, eOnOfflineIdx.Online, reread);
+			try
+			{
+				action();
+				Assert.True(read.Wait(TimeSpan.FromSeconds(10)), ddName + " was not read again");
+			}
+			finally
+			{
+				AC.StopObserve(valueAttr, eOnOfflineIdx.Online, reread);
+			}
 		}
 
 		/// <summary>
