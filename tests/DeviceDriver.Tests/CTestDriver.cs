@@ -32,6 +32,10 @@ namespace DeviceDriver.Tests
 		/// The prompts the last method showed, in order.
 		/// </summary>
 		internal readonly List<string> Prompts = new List<string>();
+		/// <summary>
+		/// The dataset of the method running.
+		/// </summary>
+		private eOnOfflineIdx m_Dataset;
 
 		internal CTestDriver(params string[] deviceLines)
 			: this(new Device.CDevice(deviceLines))
@@ -130,6 +134,15 @@ namespace DeviceDriver.Tests
 		/// </summary>
 		internal eMethodExecStatus Run(string methodName, params string[] answers)
 		{
+			return Run(eOnOfflineIdx.Online, methodName, answers);
+		}
+
+		/// <summary>
+		/// Runs the DD method on the dataset idx; its dialog is in that dataset.
+		/// </summary>
+		internal eMethodExecStatus Run(eOnOfflineIdx idx, string methodName, params string[] answers)
+		{
+			m_Dataset = idx;
 			eAttributeIdx method = CAttributeIdTable.GetTLOAttributeId(CAttributeIdTable.GetTLOId(methodName), (int)eDDL_TYPES.DDL_METHOD);
 			Assert.NotEqual(eAttributeIdx.noAttributeIdx, method);
 			Queue<string> script = new Queue<string>(answers);
@@ -142,11 +155,11 @@ namespace DeviceDriver.Tests
 					&& (Number(CMethodGUIBase.eMGUIParams.__DDC__METHODGUI_VisibleDialogElements__ParamValueAttr) & (uint)CMethodGUIBase.eVisibleElems.Button1) != 0)
 					events.Add("input");
 			};
-			AC.StartObserve(CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_PromptMessage__ParamValueAttr, eOnOfflineIdx.Online, onPrompt);
-			AC.StartObserve(CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_DialogButton1_Enum__ParamValueAttr, eOnOfflineIdx.Online, onButton);
+			AC.StartObserve(CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_PromptMessage__ParamValueAttr, m_Dataset, onPrompt);
+			AC.StartObserve(CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_DialogButton1_Enum__ParamValueAttr, m_Dataset, onButton);
 			try
 			{
-				AC.TriggerMethodExecute(method, eOnOfflineIdx.Online, true, true, status => events.Add(status));
+				AC.TriggerMethodExecute(method, m_Dataset, true, true, status => events.Add(status));
 				while (true)
 				{
 					object next;
@@ -158,8 +171,8 @@ namespace DeviceDriver.Tests
 			}
 			finally
 			{
-				AC.StopObserve(CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_PromptMessage__ParamValueAttr, eOnOfflineIdx.Online, onPrompt);
-				AC.StopObserve(CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_DialogButton1_Enum__ParamValueAttr, eOnOfflineIdx.Online, onButton);
+				AC.StopObserve(CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_PromptMessage__ParamValueAttr, m_Dataset, onPrompt);
+				AC.StopObserve(CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_DialogButton1_Enum__ParamValueAttr, m_Dataset, onButton);
 			}
 		}
 
@@ -175,20 +188,20 @@ namespace DeviceDriver.Tests
 				Write(CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_ChoicesResult__ParamValueAttr, answer);
 			if ((visible & (uint)CMethodGUIBase.eVisibleElems.Edit) != 0 && answer != "")
 			{
-				string editVar = ((IParamValueString)AC.AttributeGetValue(CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_EditField_VarName__ParamValueAttr, eOnOfflineIdx.Online)).GetValue();
-				CDeviceInteraction.StoreValue(DI.DevParameterGetValue((eParamIdx)Enum.Parse(typeof(eParamIdx), editVar), eOnOfflineIdx.Online), answer);
+				string editVar = ((IParamValueString)AC.AttributeGetValue(CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_EditField_VarName__ParamValueAttr, m_Dataset)).GetValue();
+				CDeviceInteraction.StoreValue(DI.DevParameterGetValue((eParamIdx)Enum.Parse(typeof(eParamIdx), editVar), m_Dataset), answer);
 			}
 			Write(CMethodGUIBase.eMGUIParams.__DDC__MethodGUI_DialogButton1_Enum__ParamValueAttr, CMethodGUIBase.eButtonStatus.Activated);
 		}
 
 		private uint Number(eAttributeIdx attr)
 		{
-			return Convert.ToUInt32(((IAttrValueSingleValueBase)AC.AttributeGetValue(attr, eOnOfflineIdx.Online)).GetValueAnyType());
+			return Convert.ToUInt32(((IAttrValueSingleValueBase)AC.AttributeGetValue(attr, m_Dataset)).GetValueAnyType());
 		}
 
 		private void Write(eAttributeIdx attr, object value)
 		{
-			DI.SetValue(CAttributeIdx.ValueAttrIdx2ParamIdx(attr), eOnOfflineIdx.Online, value, null);
+			DI.SetValue(CAttributeIdx.ValueAttrIdx2ParamIdx(attr), m_Dataset, value, null);
 		}
 		#endregion
 	}
