@@ -322,7 +322,7 @@ namespace DeviceDriver.DDMethods
                 UInt32 itemId = 0;
                 UInt32 memberId = 0;
                 UInt32 valueBackup = 0;
-                int parValue_handle_len = 0;
+                int parValue_handle_len = 256;
                 sbyte[] parValue_handle = new sbyte[256];
 
                 UInt32 memberId_2561 = 0;
@@ -379,7 +379,7 @@ namespace DeviceDriver.DDMethods
                     save_on_exit(context);
                 }
                 UInt32 delayRetries_2562 = 0;
-                int parValue_handle_len_2562 = 0;
+                int parValue_handle_len_2562 = 256;
                 sbyte[] parValue_handle_2562 = new sbyte[256];
 
                 UInt32 memberId_2563 = 0;
@@ -417,7 +417,7 @@ namespace DeviceDriver.DDMethods
                     save_on_exit(context);
                 }
                 UInt32 delayRetries_2564 = 0;
-                int parValue_handle_len_2564 = 0;
+                int parValue_handle_len_2564 = 256;
                 sbyte[] parValue_handle_2564 = new sbyte[256];
 
                 UInt32 memberId_2565 = 0;
@@ -455,7 +455,7 @@ namespace DeviceDriver.DDMethods
                     save_on_exit(context);
                 }
                 UInt32 delayRetries_2566 = 0;
-                int parValue_handle_len_2566 = 0;
+                int parValue_handle_len_2566 = 256;
                 sbyte[] parValue_handle_2566 = new sbyte[256];
 
                 UInt32 memberId_2567 = 0;
@@ -493,7 +493,7 @@ namespace DeviceDriver.DDMethods
                     save_on_exit(context);
                 }
                 UInt32 delayRetries_2568 = 0;
-                int parValue_handle_len_2568 = 0;
+                int parValue_handle_len_2568 = 256;
                 sbyte[] parValue_handle_2568 = new sbyte[256];
 
                 UInt32 memberId_2569 = 0;
@@ -531,7 +531,7 @@ namespace DeviceDriver.DDMethods
                     save_on_exit(context);
                 }
                 UInt32 delayRetries_2570 = 0;
-                int parValue_handle_len_2570 = 0;
+                int parValue_handle_len_2570 = 256;
                 sbyte[] parValue_handle_2570 = new sbyte[256];
 
                 UInt32 memberId_2571 = 0;
