@@ -180,7 +180,11 @@ namespace DeviceDriver.DeviceInteraction
 			}
 			lock (m_Lock)
 			{
-				m_Flags[param] = flags;
+				// A read keeps fVariableReady of the last write: a relation may read the
+				// parameter again before send_value has seen that its write is done.
+				tParamFlags written;
+				m_Flags.TryGetValue(param, out written);
+				m_Flags[param] = flags | (written & tParamFlags.fVariableReady);
 				m_ResponseCodes[param] = responseCode;
 			}
 			return flags;
