@@ -180,7 +180,11 @@ namespace DeviceDriver.DeviceInteraction
 			}
 			lock (m_Lock)
 			{
-				m_Flags[param] = flags;
+				// The mark of a write stays: a relation run by the write may read the parameter
+				// again before send_value has seen that the write went through.
+				tParamFlags written;
+				m_Flags.TryGetValue(param, out written);
+				m_Flags[param] = flags | (written & tParamFlags.fVariableReady);
 				m_ResponseCodes[param] = responseCode;
 			}
 			return flags;
