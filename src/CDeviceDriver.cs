@@ -33,9 +33,10 @@ namespace DeviceDriver
 		#endregion
 
 		/// <summary>
-		/// Creates and starts the driver on a device link. The callbacks show a message to the
-		/// operator, lock and unlock the frame's GUI while a method runs, and tell whether the
-		/// frame asks to stop waiting for the device; each may be null.
+		/// Creates and starts the driver on a device link; the unit relations note the units the
+		/// datasets start with. The callbacks show a message to the operator, lock and unlock the
+		/// frame's GUI while a method runs, and tell whether the frame asks to stop waiting for the
+		/// device; each may be null.
 		/// </summary>
 		public CDeviceDriver(IDeviceLink deviceLink, Action<string> errorMessage, Action lockGUI, Action unlockGUI, Func<bool> offlineAborted)
 		{
@@ -46,6 +47,7 @@ namespace DeviceDriver
 			DeviceInteraction = new CDeviceInteraction(deviceLink, SDKModule);
 			AttributeComputation = new CAttributeComputation(DeviceInteraction, SDKModule);
 			DeviceInteraction.SetAttributeComputation(AttributeComputation);
+			AttributeComputation.ComputeUnitRelations();
 
 			DeviceInteraction.SetExecutionMode(eExecutionMode.NormalRunningMode);
 			AttributeComputation.SetExecutionMode(eExecutionMode.NormalRunningMode);

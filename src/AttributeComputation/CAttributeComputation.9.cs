@@ -171,6 +171,18 @@ namespace DeviceDriver.AttributeComputation
 			}
 		}
 
+		/// <summary>
+		/// Computes every unit relation of both datasets, so each notes the unit its dataset
+		/// starts with and the first change of that unit converts or discards its values.
+		/// </summary>
+		internal void ComputeUnitRelations()
+		{
+			foreach (eAttributeIdx relation in s_Relations)
+				if (s_AttributeNames[(int)relation].EndsWith("_cil_unit_relation_attr"))
+					foreach (eOnOfflineIdx idx in new[] { eOnOfflineIdx.Online, eOnOfflineIdx.Offline })
+						Compute(relation, idx);
+		}
+
 		public override void TriggerMethodExecute(eAttributeIdx attr, eOnOfflineIdx idx, bool allowGUIAccess, bool allowGUILock, tMethodExecCallBack callback)
 		{
 			new CDDMethodThread(Attribute_const[(int)attr].StartCompute, this, attr, idx, allowGUIAccess, allowGUILock, callback);

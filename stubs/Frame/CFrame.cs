@@ -13,13 +13,13 @@ using Types;
 namespace Frame
 {
 	/// <summary>
-	/// Commands: get NAME, set NAME VALUE, attr ATTRIBUTE, run METHODNAME, quit. NAME and
-	/// METHODNAME are DD names such as DIAGTB.0.PAROPERATIONCODE, ATTRIBUTE an eAttributeIdx name.
-	/// Everything works on the online dataset.
+	/// Commands: get NAME, set NAME VALUE, attr ATTRIBUTE, run METHODNAME, online, offline, quit.
+	/// NAME and METHODNAME are DD names such as DIAGTB.0.PAROPERATIONCODE, ATTRIBUTE an
+	/// eAttributeIdx name. The commands work on the online dataset until "offline" is given.
 	/// </summary>
 	internal static class CFrame
 	{
-		private const eOnOfflineIdx Dataset = eOnOfflineIdx.Online;
+		private static eOnOfflineIdx Dataset = eOnOfflineIdx.Online;
 		private static CDeviceDriver m_Driver;
 
 		private static int Main(string[] args)
@@ -49,8 +49,10 @@ namespace Frame
 						Attr(words[1]);
 					else if (words[0] == "run" && words.Length == 2)
 						Run(words[1]);
+					else if (words[0] == "online" || words[0] == "offline")
+						Dataset = (words[0] == "online") ? eOnOfflineIdx.Online : eOnOfflineIdx.Offline;
 					else
-						Console.WriteLine("commands: get NAME, set NAME VALUE, attr ATTRIBUTE, run METHODNAME, quit");
+						Console.WriteLine("commands: get NAME, set NAME VALUE, attr ATTRIBUTE, run METHODNAME, online, offline, quit");
 				}
 				catch (Exception e) when (e is FormatException || e is OverflowException || e is ArgumentException)
 				{
@@ -70,12 +72,14 @@ namespace Frame
 		}
 
 		/// <summary>
-		/// Shows the value the device holds now: the cached value is dropped and read again.
+		/// Shows the value; online, the value the device holds now: the cached value is dropped
+		/// and read again.
 		/// </summary>
 		private static void Get(string name)
 		{
 			eParamIdx param = FindParam(name);
-			m_Driver.DeviceInteraction.Destroy(param, Dataset);
+			if (Dataset == eOnOfflineIdx.Online)
+				m_Driver.DeviceInteraction.Destroy(param, Dataset);
 			IParamValue value = m_Driver.DeviceInteraction.DevParameterGetValue(param, Dataset);
 			if ((m_Driver.DeviceInteraction.DevParameterGetFlags(param) & tParamFlags.fConnAborted) != 0)
 				Console.WriteLine("communication failure: response code " + m_Driver.DeviceInteraction.DevParameterGetResponsecode(param));

@@ -115,7 +115,6 @@ namespace DeviceDriver.Tests
 			const string Scale = "__ANALOG_INPUT_BLOCK.1.OUT_SCALE.EU_100";
 			test.Set(Units, 1010, eOnOfflineIdx.Offline);
 			test.Set(Scale, 2.5, eOnOfflineIdx.Offline);
-			test.Set(Units, 1010);
 			Assert.Equal(2.5f, test.Value(Scale));
 
 			test.Set(Units, 1013, eOnOfflineIdx.Offline);
@@ -130,10 +129,8 @@ namespace DeviceDriver.Tests
 		public void AnAnalogInputXdScaleIsConvertedOnline()
 		{
 			CTestDriver test = new CTestDriver("284 0 u2 1010", "282 0 f4 2.5", "283 0 f4 0.0", "278 0 f4 0.0", "280 0 f4 0.0");
-			const string Units = "__ANALOG_INPUT_BLOCK.0.XD_SCALE.UNITS_INDEX";
-			test.Set(Units, 1010);
 
-			test.Set(Units, 1013);
+			test.Set("__ANALOG_INPUT_BLOCK.0.XD_SCALE.UNITS_INDEX", 1013);
 
 			Assert.Equal(2500.0f, test.DeviceFloat(282));
 			Assert.Equal(2500.0f, test.Value("__ANALOG_INPUT_BLOCK.0.XD_SCALE.EU_100"));
