@@ -292,24 +292,24 @@ namespace DeviceDriver.DDMethods
 
 
 		/// <summary>
-		/// This function is used to get the value of an unsigned type, which could be int32
+		/// This function is used to get the value of a signed type, which could be int32
 		/// </summary>
 		static private Int32 get_signed_value(CDDMethodContext context, UInt32 id, UInt32 member_id, ref UInt32 value)
 		{
 			Int32 tmp = 0;
-			Int32 retVal = get_unsigned_value(context, id, member_id, ref tmp);
+			Int32 retVal = get_signed_value(context, id, member_id, ref tmp);
 			value = (UInt32)tmp;
 			return retVal;
 		}
 
 
 		/// <summary>
-		/// This function is used to get the value of an unsigned type, which could be int32
+		/// This function is used to get the value of a signed type, which could be int32
 		/// </summary>
 		static private Int32 get_signed_value(CDDMethodContext context, UInt32 id, UInt32 member_id, ref short value)
 		{
 			Int32 tmp = 0;
-			Int32 retVal = get_unsigned_value(context, id, member_id, ref tmp);
+			Int32 retVal = get_signed_value(context, id, member_id, ref tmp);
 			value = (short)(tmp & 0xffff);
 			return retVal;
 		}
@@ -909,8 +909,8 @@ namespace DeviceDriver.DDMethods
 			{
 				//warten bis Bit gesetzt ist
 				int counter = 0;
-				// There is no time limit here. The counter only counts, and the loop ends only on
-				// fVariableReady or fConnAborted, polled every 100 ms.
+				// The loop ends on fVariableReady or fConnAborted, polled every 100 ms, or after
+				// ten seconds without either.
 				while (true)
 				{
 					tParamFlags pFlags = context.m_AttributeComputation.DeviceInteraction.DevParameterGetFlags(paramID);
@@ -929,6 +929,11 @@ namespace DeviceDriver.DDMethods
 
 					Thread.Sleep(100);
 					counter += 100;
+					if (counter >= 10 * 1000)
+					{
+						retVal = eBIRC.BLTIN_FAIL_COMM_ERROR;
+						break;
+					}
 				}
 				// Only an online send drops the backup entry. Offline entries stay until
 				// send_all_values clears the list.
