@@ -429,9 +429,9 @@ namespace DeviceDriver.DDMethods
                 iTimeOut++;
               }
             }
-            // Only the counter decides here, not the last value read back. Reaching this point
-            // with iTimeOut at 4 ends the method before any safety setting has been written.
-            if((iTimeOut > 3))
+            // The last value read back decides here. Reaching this point without an accepted
+            // code ends the method before any safety setting has been written.
+            if(!((status_read == ((uint)33300)) || (status_read == ((uint)2457)) || (status_read == ((uint)33123))))
             {
               method_abort(DDMethod_context, "The code is not correct.\r\n        Method aborting\r\n        ");
             }
