@@ -381,13 +381,13 @@ namespace DeviceDriver.DDMethods
                                 method_abort(DDMc, "Set to OOS;Abort");
                             }
                             MCval &= 0x0000FFFF;
-                            // The counter goes up after every try, correct or not. The check below
-                            // looks only at the counter.
+                            // The counter goes up after every try, correct or not. The check after
+                            // the loop looks at the read-back code.
                             cntOut ++;
                         }
-                        // This aborts whenever the counter has gone past 3. A code that was
-                        // accepted on the last loop pass still ends here.
-                        if (cntOut > 3)
+                        // This aborts when the loop ended without an accepted code. A code that
+                        // was accepted on the last loop pass continues.
+                        if ((MCval != 33300) && (MCval != 2457) && (MCval != 33123))
                             method_abort(DDMc, "The code is not correct.\r\n        Method aborting\r\n        ");
                         break;
                 }
