@@ -488,7 +488,7 @@ namespace DeviceDriver.DDMethods
                             locking = locking & 0xFFFF;
                             Timeout = Timeout + 1;
                         }//while
-                        if (Timeout > 3)
+                        if (locking != 33300 && locking != 2457 && locking != 33123)
                         {
                             method_abort(context, "The code is not correct.\r\n" +
                                         "        Method aborting\r\n" +
