@@ -496,12 +496,10 @@ namespace DeviceDriver.DDMethods
 
                             getvalueobtained++;
                         }
-                        // The counter exceeds 3 only when the loop ran out of attempts without an
-                        // accepted code; after a correct code the counter is at most 4 but the
-                        // loop ended through the code test, so this test checks attempts, not
-                        // codes. Example: correct code on the second try leaves the counter at 2
-                        // and no abort.
-                        if(getvalueobtained > 3)
+                        // After a correct code on the last try the counter is also 4, so this
+                        // test checks the code held after the loop, not the attempts. Example:
+                        // correct code on the fourth try leaves the counter at 4 and no abort.
+                        if((man_lock != 33300) && (man_lock != 2457) && (man_lock != 33123))
                             method_abort(mcontext, "The code is not correct.\r"+
                                 "\n        Method aborting\r\n        ");
                             // Shared exit of the default case; the accepted-code cases above break
