@@ -448,7 +448,7 @@ set_to_oos2_try_ = set_to_oos2_try_ + 1;
 }
 // The break belongs to the switch default case, not to the if. It runs whether or not the abort
 // fires.
-if(set_to_oos2_try_ > 3)method_abort(l_,"The code is not correct.\r\n        Method aborting\r\n        "); break;
+if(!(lock_status == 33300||lock_status == 2457|| lock_status == 33123))method_abort(l_,"The code is not correct.\r\n        Method aborting\r\n        "); break;
 }
 status_ =  display_message(l_,"----------------------------------------------------------------",dd_1_,dd_2_,0);
 if(status_ != 0) {
