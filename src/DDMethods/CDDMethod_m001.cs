@@ -483,9 +483,9 @@ namespace DeviceDriver.DDMethods
                                     iModeExits = iModeExits + 1;
                                 }
                             }
-                            // Reached with a count above 3 only when every attempt failed, because
-                            // a matching code leaves the loop while the count is still 3 or less.
-                            if ((iModeExits > 3))
+                            // Aborts only when the count is above 3 and the last code read back
+                            // still matches none of the unlocked codes.
+                            if (((misc_v != 33300) && ((misc_v != 2457) && ((misc_v != 33123) && (iModeExits > 3)))))
                             {
                                 method_abort(l, @"The code is not correct.
         Method aborting
