@@ -169,8 +169,8 @@ iReturn = get_unsigned_value(TR, iitem_id[0], im_subindex[0], ref iMASTER_RESET)
 BasicSetupCheckReturn(TR, iReturn, iitem_id, im_subindex);
 iMASTER_RESET = iMASTER_RESET & 0x0000ffff;
 iCOUNT = iCOUNT+1;
-// The user gets at most three attempts in total: the first prompt plus retries while iCOUNT is
-// still 3 or less. After the third wrong code iCOUNT is 4, and the method aborts.
+// The user gets at most four attempts in total: the first prompt plus retries while iCOUNT is
+// still 3 or less. After the fourth code iCOUNT is 4, and the method aborts unless it was accepted.
 while ((iMASTER_RESET!=0x8214) && (iMASTER_RESET!=0x0999) && (iMASTER_RESET!=0x8163) && (iCOUNT<=3))
 {
 iReturn = edit_device_value(TR, "The code is not correct.\r\n        Enter the code to unlock the parameters.\r\n        ", iBegin, iEnd, iBLOCK, iitem_id[0], im_subindex[0]);
@@ -182,7 +182,7 @@ BasicSetupCheckReturn(TR, iReturn, iitem_id, im_subindex);
 iMASTER_RESET = iMASTER_RESET & 0x0000ffff;
 iCOUNT = iCOUNT+1;
 }
-if (iCOUNT>3) method_abort(TR, "The code is not correct.\r\n        Method aborting\r\n        ");
+if ((iMASTER_RESET!=0x8214) && (iMASTER_RESET!=0x0999) && (iMASTER_RESET!=0x8163)) method_abort(TR, "The code is not correct.\r\n        Method aborting\r\n        ");
 break;
 }
 iReturn = display_message(TR, "----------------------------------------------------------------", iBegin, iEnd, iBLOCK);
