@@ -334,8 +334,8 @@ internal static void DDMethod_attrIdx_DISP2TB_0_METHOD1_display_cil_method_defin
 			count = count + 1;
 
 } /* END WHILE */
- // After the loop, a count above 3 ends the method with the wrong-code message.
- if (count > 3)
+ // After the loop, a read-back value that is still locked ends the method with the wrong-code message.
+ if ((locker != 33300) && (locker != 2457) && (locker != 33123))
 
 				method_abort(ctxt,"The code is not correct.\r\n        Method aborting\r\n        ");
 			// Leaves the default case; the display settings follow.
