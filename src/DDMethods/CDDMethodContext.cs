@@ -321,9 +321,9 @@ namespace DeviceDriver.DDMethods
 								var = var & 0xFFFF;
 								timeout = timeout + 1;
 							}
-							// Aborts once the attempt count has passed 3, before any unit or
+							// Aborts when no accepted code was read back, before any unit or
 							// download mode is written.
-							if(timeout > 3)
+							if(var != 0x8214 && (var != 0x0999 && var != 0x8163))
 							method_abort(l_MthdCtx,"The code is not correct.\r\n        Method aborting\r\n        ");
 						break;
 					}
