@@ -1,3 +1,4 @@
+using System.Linq;
 using DeviceDriver.DeviceInteraction;
 using Types;
 using Xunit;
@@ -88,6 +89,23 @@ namespace DeviceDriver.Tests
 
 			Assert.Contains(message, test.Messages);
 			Assert.Equal((ulong)mode, test.DeviceNumber(135, CTestDriver.TARGET));
+		}
+
+		/// <summary>
+		/// The block locked: three wrong codes, then one of the unlock codes on the last try, and the
+		/// lock put back at the end.
+		/// </summary>
+		[Theory]
+		[InlineData(SetToDefaults, 576, "1", "1")]
+		[InlineData(Display, 620, "2", "2", "60", "1", "4", "2", "1")]
+		public void ACodeAcceptedOnTheLastTryUnlocks(string method, int lockItem, params string[] answers)
+		{
+			CTestDriver test = new CTestDriver(lockItem + " 0 u2 1234", "135 TARGET u1 128", "135 ACTUAL u1 128", "572 0 u2 0", "575 0 u2 0",
+				"615 0 u1 0", "616 0 i2 100", "617 0 u1 0", "618 0 u1 2", "619 0 u1 0");
+
+			Assert.Equal(eMethodExecStatus.ended, test.Run(method, new[] { "1111", "1111", "1111", "2457" }.Concat(answers).ToArray()));
+
+			Assert.Equal(1234ul, test.DeviceNumber((short)lockItem));
 		}
 
 		[Fact]

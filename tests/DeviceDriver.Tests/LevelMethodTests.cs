@@ -113,6 +113,28 @@ namespace DeviceDriver.Tests
 			Assert.Equal(new ulong[] { 1013, 1, 8 }, new[] { test.DeviceNumber(530), test.DeviceNumber(531), test.DeviceNumber(126, CTestDriver.TARGET) });
 		}
 
+		/// <summary>
+		/// The level block locked: three wrong codes, then one of the unlock codes on the last try, and
+		/// the lock put back at the end.
+		/// </summary>
+		[Theory]
+		[InlineData("BASIC_SETUP", "2", "3", "2", "2", "2", "1", "5.0", "10.0", "8.0", "4", "1")]
+		[InlineData("SAFTY_SETTINGS", "2", "2", "200", "2.5", "2", "2", "2", "1")]
+		[InlineData("ACKNOWLEDGE_IN_SAFTY_DIST_ALARM", "2", "1")]
+		[InlineData("LENGTHADJUSTMENT", "2", "2", "2", "1", "1")]
+		[InlineData("LINEARISATION", "3", "1", "15", "100.0", "1")]
+		[InlineData("EXTENDED_CALIBRATION", "1", "", "0.1", "7", "0.3", "1")]
+		[InlineData("OUTPUT", "2", "5.0", "1")]
+		[InlineData("SYSTEM_PARAMETER_SENSOR", "3", "2", "1")]
+		public void ACodeAcceptedOnTheLastTryUnlocks(string method, params string[] answers)
+		{
+			CTestDriver test = new CTestDriver(s_LevelBlock.Append("525 0 u2 1234").ToArray());
+
+			Assert.Equal(eMethodExecStatus.ended, test.Run(Method + method, new[] { "1111", "1111", "1111", "2457" }.Concat(answers).ToArray()));
+
+			Assert.Equal(1234ul, test.DeviceNumber(525));
+		}
+
 		[Theory]
 		[InlineData("LOCK_MANUFACTURER_PARAMETER", "525 0 u2 33999", "", "\r\n        WARNING!\r\n        The manufacturer parameters are\r\n        locked by local operation!\r\n        \r\n        Method aborting\r\n        ")]
 		[InlineData("LINEARISATION", "126 TARGET u1 8", "2", "\r\n        Method aborting\r\n        ")]
