@@ -26,14 +26,14 @@ namespace DeviceDriver.AttributeComputation
         /// <param name="idx">Indicates on which OnlineDevice the computation shall be performed.</param>
         private static void StartCompute_attrIdx___analog_input_block_0_UNIT1___unit_ai_xd_cil_unit_relation_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
         {
-            // Both units start at 0 so that an unresolved unit lookup compares as zero. The zero
-            // check below then skips any conversion.
+            // An old unit of 0 means the attribute held no unit yet. The zero check below then
+            // skips any conversion.
             ushort oldUnit = 0, newUnit = 0;
             StartCompute_attrIdx___analog_input_block_0_UNIT1___unit_ai_xd_cil_unit_relation_attr_cond(
-                me, attr, idx, false, ref oldUnit, ref newUnit);
-            // Nothing is converted or discarded when the unit is unchanged or zero. In both cases
-            // the method still clears the Compute flag and notifies observers at the end.
-            if (newUnit != oldUnit && newUnit != (ushort)0)
+                me, attr, idx, false, ref newUnit, ref oldUnit);
+            // Nothing is converted or discarded when the unit is unchanged or the old unit is zero. In
+            // both cases the method still clears the Compute flag and notifies observers at the end.
+            if (oldUnit != newUnit && oldUnit != (ushort)0)
             {
                 // Online, the dependent values are rewritten in the new unit. On any other source,
                 // their cached values are dropped instead.
@@ -52,16 +52,16 @@ namespace DeviceDriver.AttributeComputation
                         // example, a scale end of 100 becomes 10 if the conversion factor between
                         // the two units is 0.1.
                         param = (IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_0_PARAM9_SIMULATE4_TRANSDUCER_VALUE__ParamValueAttr, idx);
-                        value = CUnitConversion.UnitConversion(oldUnit, Convert.ToDouble(param.GetValueAnyType()), newUnit);
+                        value = CUnitConversion.UnitConversion(newUnit, Convert.ToDouble(param.GetValueAnyType()), oldUnit);
                         me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_0_PARAM9_SIMULATE4_TRANSDUCER_VALUE, idx, value, null);
                         param = (IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_0_PARAM9_SIMULATE2_SIMULATE_VALUE__ParamValueAttr, idx);
-                        value = CUnitConversion.UnitConversion(oldUnit, Convert.ToDouble(param.GetValueAnyType()), newUnit);
+                        value = CUnitConversion.UnitConversion(newUnit, Convert.ToDouble(param.GetValueAnyType()), oldUnit);
                         me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_0_PARAM9_SIMULATE2_SIMULATE_VALUE, idx, value, null);
                         param = (IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_0_PARAM10_XD_SCALE1_EU_100__ParamValueAttr, idx);
-                        value = CUnitConversion.UnitConversion(oldUnit, Convert.ToDouble(param.GetValueAnyType()), newUnit);
+                        value = CUnitConversion.UnitConversion(newUnit, Convert.ToDouble(param.GetValueAnyType()), oldUnit);
                         me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_0_PARAM10_XD_SCALE1_EU_100, idx, value, null);
                         param = (IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_0_PARAM10_XD_SCALE2_EU_0__ParamValueAttr, idx);
-                        value = CUnitConversion.UnitConversion(oldUnit, Convert.ToDouble(param.GetValueAnyType()), newUnit);
+                        value = CUnitConversion.UnitConversion(newUnit, Convert.ToDouble(param.GetValueAnyType()), oldUnit);
                         me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_0_PARAM10_XD_SCALE2_EU_0, idx, value, null);
                     }
                 }
@@ -156,14 +156,14 @@ namespace DeviceDriver.AttributeComputation
         /// <param name="idx">Indicates on which OnlineDevice the computation shall be performed.</param>
         private static void StartCompute_attrIdx___analog_input_block_0_UNIT2___unit_ai_out_cil_unit_relation_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
         {
-            // Both units start at 0 so that an unresolved unit lookup compares as zero. The zero
-            // check below then skips any conversion.
+            // An old unit of 0 means the attribute held no unit yet. The zero check below then
+            // skips any conversion.
             ushort oldUnit = 0, newUnit = 0;
             StartCompute_attrIdx___analog_input_block_0_UNIT2___unit_ai_out_cil_unit_relation_attr_cond(
-                me, attr, idx, false, ref oldUnit, ref newUnit);
+                me, attr, idx, false, ref newUnit, ref oldUnit);
             // This block has a wider dependent set than the transducer unit: output value, output
             // scale, low cut, PV, alarm limits and alarm values.
-            if (newUnit != oldUnit && newUnit != (ushort)0)
+            if (oldUnit != newUnit && oldUnit != (ushort)0)
             {
                 if (idx == eOnOfflineIdx.OnlineDevice)
                 {
@@ -176,43 +176,43 @@ namespace DeviceDriver.AttributeComputation
                         // Every parameter below follows the same sequence: read, convert from
                         // oldUnit to newUnit, and write back through SetValue.
                         param = (IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_0_PARAM8_OUT2_VALUE__ParamValueAttr, idx);
-                        value = CUnitConversion.UnitConversion(oldUnit, Convert.ToDouble(param.GetValueAnyType()), newUnit);
+                        value = CUnitConversion.UnitConversion(newUnit, Convert.ToDouble(param.GetValueAnyType()), oldUnit);
                         me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_0_PARAM8_OUT2_VALUE, idx, value, null);
                         param = (IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_0_PARAM11_OUT_SCALE1_EU_100__ParamValueAttr, idx);
-                        value = CUnitConversion.UnitConversion(oldUnit, Convert.ToDouble(param.GetValueAnyType()), newUnit);
+                        value = CUnitConversion.UnitConversion(newUnit, Convert.ToDouble(param.GetValueAnyType()), oldUnit);
                         me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_0_PARAM11_OUT_SCALE1_EU_100, idx, value, null);
                         param = (IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_0_PARAM11_OUT_SCALE2_EU_0__ParamValueAttr, idx);
-                        value = CUnitConversion.UnitConversion(oldUnit, Convert.ToDouble(param.GetValueAnyType()), newUnit);
+                        value = CUnitConversion.UnitConversion(newUnit, Convert.ToDouble(param.GetValueAnyType()), oldUnit);
                         me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_0_PARAM11_OUT_SCALE2_EU_0, idx, value, null);
                         param = (IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_0_PARAM17_LOW_CUT__ParamValueAttr, idx);
-                        value = CUnitConversion.UnitConversion(oldUnit, Convert.ToDouble(param.GetValueAnyType()), newUnit);
+                        value = CUnitConversion.UnitConversion(newUnit, Convert.ToDouble(param.GetValueAnyType()), oldUnit);
                         me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_0_PARAM17_LOW_CUT, idx, value, null);
                         param = (IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_0_PARAM7_PV2_VALUE__ParamValueAttr, idx);
-                        value = CUnitConversion.UnitConversion(oldUnit, Convert.ToDouble(param.GetValueAnyType()), newUnit);
+                        value = CUnitConversion.UnitConversion(newUnit, Convert.ToDouble(param.GetValueAnyType()), oldUnit);
                         me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_0_PARAM7_PV2_VALUE, idx, value, null);
                         param = (IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_0_PARAM26_HI_HI_LIM__ParamValueAttr, idx);
-                        value = CUnitConversion.UnitConversion(oldUnit, Convert.ToDouble(param.GetValueAnyType()), newUnit);
+                        value = CUnitConversion.UnitConversion(newUnit, Convert.ToDouble(param.GetValueAnyType()), oldUnit);
                         me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_0_PARAM26_HI_HI_LIM, idx, value, null);
                         param = (IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_0_PARAM28_HI_LIM__ParamValueAttr, idx);
-                        value = CUnitConversion.UnitConversion(oldUnit, Convert.ToDouble(param.GetValueAnyType()), newUnit);
+                        value = CUnitConversion.UnitConversion(newUnit, Convert.ToDouble(param.GetValueAnyType()), oldUnit);
                         me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_0_PARAM28_HI_LIM, idx, value, null);
                         param = (IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_0_PARAM30_LO_LIM__ParamValueAttr, idx);
-                        value = CUnitConversion.UnitConversion(oldUnit, Convert.ToDouble(param.GetValueAnyType()), newUnit);
+                        value = CUnitConversion.UnitConversion(newUnit, Convert.ToDouble(param.GetValueAnyType()), oldUnit);
                         me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_0_PARAM30_LO_LIM, idx, value, null);
                         param = (IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_0_PARAM32_LO_LO_LIM__ParamValueAttr, idx);
-                        value = CUnitConversion.UnitConversion(oldUnit, Convert.ToDouble(param.GetValueAnyType()), newUnit);
+                        value = CUnitConversion.UnitConversion(newUnit, Convert.ToDouble(param.GetValueAnyType()), oldUnit);
                         me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_0_PARAM32_LO_LO_LIM, idx, value, null);
                         param = (IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_0_PARAM33_HI_HI_ALM5_VALUE__ParamValueAttr, idx);
-                        value = CUnitConversion.UnitConversion(oldUnit, Convert.ToDouble(param.GetValueAnyType()), newUnit);
+                        value = CUnitConversion.UnitConversion(newUnit, Convert.ToDouble(param.GetValueAnyType()), oldUnit);
                         me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_0_PARAM33_HI_HI_ALM5_VALUE, idx, value, null);
                         param = (IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_0_PARAM34_HI_ALM5_VALUE__ParamValueAttr, idx);
-                        value = CUnitConversion.UnitConversion(oldUnit, Convert.ToDouble(param.GetValueAnyType()), newUnit);
+                        value = CUnitConversion.UnitConversion(newUnit, Convert.ToDouble(param.GetValueAnyType()), oldUnit);
                         me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_0_PARAM34_HI_ALM5_VALUE, idx, value, null);
                         param = (IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_0_PARAM35_LO_ALM5_VALUE__ParamValueAttr, idx);
-                        value = CUnitConversion.UnitConversion(oldUnit, Convert.ToDouble(param.GetValueAnyType()), newUnit);
+                        value = CUnitConversion.UnitConversion(newUnit, Convert.ToDouble(param.GetValueAnyType()), oldUnit);
                         me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_0_PARAM35_LO_ALM5_VALUE, idx, value, null);
                         param = (IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_0_PARAM36_LO_LO_ALM5_VALUE__ParamValueAttr, idx);
-                        value = CUnitConversion.UnitConversion(oldUnit, Convert.ToDouble(param.GetValueAnyType()), newUnit);
+                        value = CUnitConversion.UnitConversion(newUnit, Convert.ToDouble(param.GetValueAnyType()), oldUnit);
                         me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_0_PARAM36_LO_LO_ALM5_VALUE, idx, value, null);
                     }
                 }
@@ -313,9 +313,9 @@ namespace DeviceDriver.AttributeComputation
             // dependent values.
             ushort oldUnit = 0, newUnit = 0;
             StartCompute_attrIdx___analog_input_block_1_UNIT1___unit_ai_xd_cil_unit_relation_attr_cond(
-                me, attr, idx, false, ref oldUnit, ref newUnit);
-            // Nothing is converted or discarded when the unit is unchanged or zero.
-            if (newUnit != oldUnit && newUnit != (ushort)0)
+                me, attr, idx, false, ref newUnit, ref oldUnit);
+            // Nothing is converted or discarded when the unit is unchanged or the old unit is zero.
+            if (oldUnit != newUnit && oldUnit != (ushort)0)
             {
                 if (idx == eOnOfflineIdx.OnlineDevice)
                 {
@@ -326,16 +326,16 @@ namespace DeviceDriver.AttributeComputation
                         double value;
 
                         param = (IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_1_PARAM9_SIMULATE4_TRANSDUCER_VALUE__ParamValueAttr, idx);
-                        value = CUnitConversion.UnitConversion(oldUnit, Convert.ToDouble(param.GetValueAnyType()), newUnit);
+                        value = CUnitConversion.UnitConversion(newUnit, Convert.ToDouble(param.GetValueAnyType()), oldUnit);
                         me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_1_PARAM9_SIMULATE4_TRANSDUCER_VALUE, idx, value, null);
                         param = (IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_1_PARAM9_SIMULATE2_SIMULATE_VALUE__ParamValueAttr, idx);
-                        value = CUnitConversion.UnitConversion(oldUnit, Convert.ToDouble(param.GetValueAnyType()), newUnit);
+                        value = CUnitConversion.UnitConversion(newUnit, Convert.ToDouble(param.GetValueAnyType()), oldUnit);
                         me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_1_PARAM9_SIMULATE2_SIMULATE_VALUE, idx, value, null);
                         param = (IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_1_PARAM10_XD_SCALE1_EU_100__ParamValueAttr, idx);
-                        value = CUnitConversion.UnitConversion(oldUnit, Convert.ToDouble(param.GetValueAnyType()), newUnit);
+                        value = CUnitConversion.UnitConversion(newUnit, Convert.ToDouble(param.GetValueAnyType()), oldUnit);
                         me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_1_PARAM10_XD_SCALE1_EU_100, idx, value, null);
                         param = (IAttrValueSingleValueBase)(IParamValue)me.AttributeGetValue(eAttributeIdx.attrIdx___analog_input_block_1_PARAM10_XD_SCALE2_EU_0__ParamValueAttr, idx);
-                        value = CUnitConversion.UnitConversion(oldUnit, Convert.ToDouble(param.GetValueAnyType()), newUnit);
+                        value = CUnitConversion.UnitConversion(newUnit, Convert.ToDouble(param.GetValueAnyType()), oldUnit);
                         me.m_DeviceInteraction.SetValue(eParamIdx.idxParam___analog_input_block_1_PARAM10_XD_SCALE2_EU_0, idx, value, null);
                     }
                 }
