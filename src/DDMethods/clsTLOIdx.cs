@@ -11,7 +11,7 @@ namespace DeviceDriver.DDMethods
 	}
 
 	/// <summary>
-	/// Return codes of the builtins, under the names CDDMethod_m001.cs uses for them.
+	/// Return codes of the builtins, under the names the OUTPUT method uses for them.
 	/// </summary>
 	internal enum eDDMethodErrorCode
 	{
