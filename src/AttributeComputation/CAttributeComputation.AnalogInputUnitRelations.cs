@@ -3,6 +3,7 @@ using DeviceDriver;
 using DeviceDriver.Types;
 using DeviceDriver.AttributeIdTable;
 using DeviceDriver.DeviceInteraction;
+using DeviceDriver.DDMethods;
 using Types;
 
 namespace DeviceDriver.AttributeComputation
@@ -112,7 +113,7 @@ namespace DeviceDriver.AttributeComputation
             unitIndex = (CAttrValueEnum2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM10_XD_SCALE3_UNITS_INDEX, idx);
 
             // read unit list
-            tlo = CAttributeIdTable.GetTLOAttributeId(284, 8);
+            tlo = CAttributeIdTable.GetTLOAttributeId(284, clsTLOIdx.iEnumerations);
             // start compute for unit list from active source => needed for LOCAL UNITS
             if (Attribute_const[(int)tlo].StartCompute != null)
                 Attribute_const[(int)tlo].StartCompute(me, tlo, idx);
@@ -269,7 +270,7 @@ namespace DeviceDriver.AttributeComputation
             unitIndex = (CAttrValueEnum2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_0_PARAM11_OUT_SCALE3_UNITS_INDEX, idx);
 
             // read unit list
-            tlo = CAttributeIdTable.GetTLOAttributeId(288, 8);
+            tlo = CAttributeIdTable.GetTLOAttributeId(288, clsTLOIdx.iEnumerations);
             // start compute for unit list from active source => needed for LOCAL UNITS
             if (Attribute_const[(int)tlo].StartCompute != null)
                 Attribute_const[(int)tlo].StartCompute(me, tlo, idx);
@@ -383,7 +384,7 @@ namespace DeviceDriver.AttributeComputation
             unitIndex = (CAttrValueEnum2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_1_PARAM10_XD_SCALE3_UNITS_INDEX, idx);
 
             // read unit list
-            tlo = CAttributeIdTable.GetTLOAttributeId(377, 8);
+            tlo = CAttributeIdTable.GetTLOAttributeId(377, clsTLOIdx.iEnumerations);
             // start compute for unit list from active source => needed for LOCAL UNITS
             if (Attribute_const[(int)tlo].StartCompute != null)
                 Attribute_const[(int)tlo].StartCompute(me, tlo, idx);

@@ -2,6 +2,7 @@ using System;
 using Types;
 using DeviceDriver.Types;
 using DeviceDriver.DeviceInteraction;
+using DeviceDriver.DDMethods;
 
 namespace DeviceDriver.AttributeComputation
 {
@@ -139,7 +140,7 @@ namespace DeviceDriver.AttributeComputation
 			unitIdx = ((CAttrValueEnum2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_1_PARAM11_OUT_SCALE3_UNITS_INDEX, idx)).value;
 
 			eAttributeIdx ddlIdx;
-			ddlIdx = (eAttributeIdx)AttributeIdTable.CAttributeIdTable.GetTLOAttributeId(381, 0x8);
+			ddlIdx = AttributeIdTable.CAttributeIdTable.GetTLOAttributeId(381, clsTLOIdx.iEnumerations);
 			// The enumeration attribute is computed first, when it has a compute function, so that
 			// the item lookup below works on its current list and not a stale one.
 			if (null != CAttributeComputation.Attribute_const[(int)ddlIdx].StartCompute)
@@ -238,7 +239,7 @@ namespace DeviceDriver.AttributeComputation
 			unitIdx = ((CAttrValueEnum2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_eh_guidedradarlevel_cal_basic_0_PARAM15_PRIMARY_VALUE_RANGE3_UNITS_INDEX, idx)).value;
 
 			eAttributeIdx ddlIdx;
-			ddlIdx = (eAttributeIdx)AttributeIdTable.CAttributeIdTable.GetTLOAttributeId(480, 0x8);
+			ddlIdx = AttributeIdTable.CAttributeIdTable.GetTLOAttributeId(480, clsTLOIdx.iEnumerations);
 			if (null != CAttributeComputation.Attribute_const[(int)ddlIdx].StartCompute)
 				CAttributeComputation.Attribute_const[(int)ddlIdx].StartCompute(me, ddlIdx, idx);
 			CAttrValueEnumList ddlAttr;
@@ -321,7 +322,7 @@ namespace DeviceDriver.AttributeComputation
 			unitIdx = ((CAttrValueEnum2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_eh_guidedradarlevel_cal_basic_0_PARAM17_SECONDARY_VALUE_UNIT, idx)).value;
 
 			eAttributeIdx ddlIdx;
-			ddlIdx = (eAttributeIdx)AttributeIdTable.CAttributeIdTable.GetTLOAttributeId(484, 0x8);
+			ddlIdx = AttributeIdTable.CAttributeIdTable.GetTLOAttributeId(484, clsTLOIdx.iEnumerations);
 			if (null != CAttributeComputation.Attribute_const[(int)ddlIdx].StartCompute)
 				CAttributeComputation.Attribute_const[(int)ddlIdx].StartCompute(me, ddlIdx, idx);
 			CAttrValueEnumList ddlAttr;
@@ -419,7 +420,7 @@ namespace DeviceDriver.AttributeComputation
 			unitIdx = ((CAttrValueEnum2)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_eh_guidedradarlevel_cal_basic_0_PARAM48_PARCUSTOMERUNIT, idx)).value;
 
 			eAttributeIdx ddlIdx;
-			ddlIdx = (eAttributeIdx)AttributeIdTable.CAttributeIdTable.GetTLOAttributeId(515, 0x8);
+			ddlIdx = AttributeIdTable.CAttributeIdTable.GetTLOAttributeId(515, clsTLOIdx.iEnumerations);
 			if (null != CAttributeComputation.Attribute_const[(int)ddlIdx].StartCompute)
 				CAttributeComputation.Attribute_const[(int)ddlIdx].StartCompute(me, ddlIdx, idx);
 			CAttrValueEnumList ddlAttr;

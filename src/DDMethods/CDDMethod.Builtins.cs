@@ -323,7 +323,7 @@ namespace DeviceDriver.DDMethods
 
 			short TLOId = context.m_AttributeComputation.DeviceInteraction.DevParameterGetTLOId(paramID);
 
-			eAttributeIdx attrid = CAttributeIdTable.GetTLOAttributeId(TLOId, (int)clsTLOIdx.iStatusList);
+			eAttributeIdx attrid = CAttributeIdTable.GetTLOAttributeId(TLOId, clsTLOIdx.iStatusList);
 
 			tAttributeFlags attributeFlags;
 			tParamFlags paramFlags;

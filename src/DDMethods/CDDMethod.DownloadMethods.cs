@@ -962,7 +962,7 @@ namespace DeviceDriver.DDMethods
                     {
                         Index = (int)MemberID;
                         // The (Int16) cast keeps only the low 16 bits of ItemID.
-                        eAttributeIdx AttrIdx = CAttributeIdTable.GetTLOAttributeId((Int16)ItemID, 7);
+                        eAttributeIdx AttrIdx = CAttributeIdTable.GetTLOAttributeId((Int16)ItemID, clsTLOIdx.iValue);
                         idxParam = CAttributeIdx.ValueAttrIdx2ParamIdx(AttrIdx);
                     }
                     break;
