@@ -829,29 +829,9 @@ namespace DeviceDriver.DDMethods
 					// before.
 					lock_code = 2462;
 					ret = put_unsigned_value(l_MthdCtx, __ddc__item_id(525),0,lock_code);
-					if(ret != 0)
-					{
-						display_builtin_error(l_MthdCtx,ret);
-						switch (ret)
-						{
-							case 1813: get_response_code(l_MthdCtx, ref resp_code, ref item_id[0], ref subindex[0]);
-								display_response_code(l_MthdCtx,item_id[0], subindex[0], resp_code); break;
-							case 1814: display_comm_error(l_MthdCtx, get_comm_error(l_MthdCtx)); break;
-						}
-						method_abort(l_MthdCtx,"Set to OOS;Abort");
-					}
+					BasicSetupCheckReturn(l_MthdCtx, ret, item_id, subindex);
 					ret = send_value(l_MthdCtx, __ddc__item_id(525), 0);
-					if(ret != 0)
-					{
-						display_builtin_error(l_MthdCtx,ret);
-						switch (ret)
-						{
-							case 1813: get_response_code(l_MthdCtx, ref resp_code, ref item_id[0], ref subindex[0]);
-								display_response_code(l_MthdCtx,item_id[0], subindex[0], resp_code); break;
-							case 1814: display_comm_error(l_MthdCtx, get_comm_error(l_MthdCtx)); break;
-						}
-						method_abort(l_MthdCtx,"Set to OOS;Abort");
-					}
+					BasicSetupCheckReturn(l_MthdCtx, ret, item_id, subindex);
 					// display_message is given empty id arrays with count 0, so the text is shown
 					// with no value placeholders filled in.
 					sel = display_message(l_MthdCtx,"----------------------------------------------------------------",blockIndex, block_inst,0);
