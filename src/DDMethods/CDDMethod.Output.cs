@@ -483,9 +483,9 @@ namespace DeviceDriver.DDMethods
                                     iModeExits = iModeExits + 1;
                                 }
                             }
-                            // Aborts only when the count is above 3 and the last code read back
-                            // still matches none of the unlocked codes.
-                            if (((misc_v != 33300) && ((misc_v != 2457) && ((misc_v != 33123) && (iModeExits > 3)))))
+                            // Aborts when the last code read back matches none of the unlocked
+                            // codes; the loop ends with such a code only after its last try.
+                            if (((misc_v != 33300) && ((misc_v != 2457) && (misc_v != 33123))))
                             {
                                 method_abort(l, @"The code is not correct.
         Method aborting
