@@ -181,8 +181,7 @@ namespace DeviceDriver.DDMethods
 			#region SyncVars to interact with the WaitForLastSetValue-Callback
 			
 			/// <summary>
-			/// Released only by myCallBackMethod4GetStatusString, and only when the callback does
-			/// not carry the W_FAIL flag.
+			/// Released by myCallBackMethod4GetStatusString on every callback.
 			/// </summary>
 			private System.Threading.AutoResetEvent _eventGetStatusString = new System.Threading.AutoResetEvent(false);
 
@@ -411,13 +410,10 @@ namespace DeviceDriver.DDMethods
 
 			internal void myCallBackMethod4GetStatusString (global::Types.IAttributeValueBase value, global::Types.tAttributeFlags attrflags, global::Types.tParamFlags paramflags, int Attr, global::Types.eOnOfflineIdx Status)
 			{
-				// flag for return-flag
-				const uint W_FAIL	= 4;
-
-				// Bit 4 of attrflags marks a failed read; only a callback without it releases
-				// Wait4GetStatusString, and a failed one leaves the waiter blocked.
-				if((((uint)attrflags) & W_FAIL) == 0)
-					_eventGetStatusString.Set();
+				// Every callback releases Wait4GetStatusString, a failed read as well, so the
+				// method thread does not wait for ever; without a status list get_status_string
+				// then returns BLTIN_BAD_ITEM_TYPE.
+				_eventGetStatusString.Set();
 			}
 			#endregion
 
