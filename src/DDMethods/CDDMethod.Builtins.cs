@@ -804,9 +804,9 @@ namespace DeviceDriver.DDMethods
 
 						isAborted = (pFlags & tParamFlags.fConnAborted) != 0;
 						isOk = (!isAborted && (pFlags & tParamFlags.fValueValid) != 0);
-						// The loop leaves on a received update only when an earlier update carried
-						// fnotConnected, this update does not, and it is either aborted or valid.
-						if (!isConnected && isErr != false && (isAborted || isOk)) //attribut correct and connState.isConnected
+						// The loop leaves on a received update that does not carry fnotConnected and
+						// is either aborted or valid, whether or not a not-connected update came first.
+						if (!isConnected && (isAborted || isOk)) //attribut correct and connState.isConnected
 							break;
 						// else we continue with waiting loop
 					}
