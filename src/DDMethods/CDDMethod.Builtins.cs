@@ -778,7 +778,6 @@ namespace DeviceDriver.DDMethods
 				context.m_AttributeComputation.DeviceInteraction.Destroy(paramID, context.m_OnOffl);
 
 
-				bool isErr = false;
 				bool isOk = false;
 				bool isAborted = false;
 				bool isNotAbort = false;
@@ -800,7 +799,6 @@ namespace DeviceDriver.DDMethods
 						counter = 0;
 
 						var isConnected = (pFlags & tParamFlags.fnotConnected) != 0;
-						isErr |= isConnected;
 
 						isAborted = (pFlags & tParamFlags.fConnAborted) != 0;
 						isOk = (!isAborted && (pFlags & tParamFlags.fValueValid) != 0);
